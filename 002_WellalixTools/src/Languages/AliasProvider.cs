@@ -1,0 +1,58 @@
+using System.Collections;
+using System.Collections.Specialized;
+
+namespace Wellalix.Tools.Languages
+{
+	/// <summary>
+	/// Provides an alias for language items.
+	/// </summary>
+	public class AliasProvider : IAliasProvider
+	{
+		/// <summary>
+		/// Maps alias to type name; the key comparison follows the caseSensitive flag passed to the
+		/// constructor.
+		/// </summary>
+		private IDictionary _aliases;
+
+		/// <summary>
+		/// Constructs a new instance of <see cref="AliasProvider"/>.
+		/// </summary>
+		public AliasProvider(bool caseSensitive)
+		{
+			// HybridDictionary compares keys exactly, while the case-insensitive hashtable treats
+			// "Int" and "int" as the same key.
+			if (caseSensitive)
+			{
+				_aliases = new HybridDictionary();
+			}
+			else
+			{
+				_aliases = CollectionsUtil.CreateCaseInsensitiveHashtable();
+			}
+		}
+
+		/// <summary>
+		/// Adds an alias for the specified type name.
+		/// </summary>
+		/// <param name="typeName">Name of the type to get an alias for.</param>
+		/// <param name="alias">The alias.</param>
+		public void AddAlias(string alias, string typeName)
+		{
+			// IDictionary.Add throws if the alias is already present, so each alias can be
+			// registered only once.
+			_aliases.Add(alias, typeName);
+		}
+
+		/// <summary>
+		/// Gets an alias for the specified type name.
+		/// </summary>
+		/// <param name="typeName">Name of the type to get an alias for.</param>
+		/// <returns>The alias, or an empty string if one is not available.</returns>
+		public string GetAlias(string typeName)
+		{
+			// The indexer is keyed by alias, so the argument is looked up among the aliases, not
+			// among the type names.
+			return (string) _aliases[typeName];
+		}
+	}
+}
