@@ -251,6 +251,10 @@ namespace Wellalix.Tools.RegxTools
 			fileMenu.AddSeparator();
 			fileMenu.AddMenuItem(closeAll);
 			fileMenu.AddSeparator();
+			fileMenu.AddMenuItem(openProject);
+			fileMenu.AddMenuItem(saveProject);
+			fileMenu.AddMenuItem(importProject);
+			fileMenu.AddSeparator();
 
 			ICommand print = cm[typeof(PrintCommand)];
 			ICommand printPreview = cm[typeof(PrintPreviewCommand)];
@@ -529,7 +533,7 @@ namespace Wellalix.Tools.RegxTools
 					// ReadToEnd blocks the UI thread until the process closes its output stream.
 					txtOutput.AppendText(_runningProcess.StandardOutput.ReadToEnd());
 					_runningProcess.WaitForExit();
-					bottomTabControl.SelectedTab = bottomTabControl.TabPages[1];
+					bottomTabControl.SelectedTab = tabOutput;
 					ServiceManager.CommandManager[typeof(ViewOutputCommand)].Selected = true;
 				}
 				else

@@ -23,8 +23,22 @@ namespace Wellalix.Tools.RegxTools
             Application.SetCompatibleTextRenderingDefault(false);
             Application.EnableVisualStyles();
 
+            Application.Run(Start(args));
+        }
+
+        /// <summary>
+        /// Creates and joins the program's services and shows the main window, which is returned
+        /// for Application.Run.
+        /// </summary>
+        internal static MainForm Start(string[] args)
+        {
             // Force default settings to be created
             Settings settings = Settings.Default;
+
+            if (settings.References.Count == 0)
+            {
+                PopulateReferences();
+            }
 
             // Only the flag is set here; the one-time SendTo menu step below runs once and is then
             // remembered in settings.
@@ -124,7 +138,7 @@ namespace Wellalix.Tools.RegxTools
                 new Commands.NewDefaultCommand().Execute();
             }
 
-            Application.Run(mainForm);
+            return mainForm;
         }
         #endregion
 

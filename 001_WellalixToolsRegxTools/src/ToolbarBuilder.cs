@@ -9,7 +9,11 @@ namespace Wellalix.Tools.RegxTools
     {
         public static void CreateBuildToolBar()
         {
-            
+            Wellalix.Tools.RegxTools.Services.CommandManager commandManager = ServiceManager.CommandManager;
+            IToolBar buildToolBar = ServiceManager.Application.ToolBars.AddToolBar("生成", true);
+            buildToolBar.AddButton(commandManager[typeof(BuildCurrentCommand)]);
+            buildToolBar.AddButton(commandManager[typeof(StartCommand)]);
+            buildToolBar.AddButton(commandManager[typeof(KillProcessCommand)]);
         }
 
         /// <summary>

@@ -4,10 +4,7 @@ namespace Wellalix.Tools.RegxTools.Commands {
     using System.Windows.Forms;
     using Wellalix.Tools.Commands;
     using Wellalix.Tools.RegxTools;
-    using Wellalix.Tools.RegxTools.DisplayBindings;
-    using Wellalix.Tools.RegxTools.Internal.Templates;
     using Wellalix.Tools.RegxTools.Services;
-    using Wellalix.Tools.RegxTools.TextEditor;
 
     /// <summary>
     /// One instance is built per file. The menu shows only the file name, so same-named files from

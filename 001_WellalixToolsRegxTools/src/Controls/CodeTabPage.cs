@@ -13,7 +13,6 @@ using System.Collections;
 using System.Drawing.Printing;
 using System.Runtime.InteropServices;
 using Fireball.Syntax;
-using Project = Wellalix.Tools.RegxTools.Projects.Project;
 using System.Text.RegularExpressions;
 
 
@@ -83,8 +82,9 @@ namespace Wellalix.Tools.RegxTools.Controls
             _editor.Size = new System.Drawing.Size(84, 84);
             _editor.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             _editor.ImeMode = System.Windows.Forms.ImeMode.On;
-            _editor.ContextMenuStrip = ServiceManager.Application.EditorContextMenu;
+            _editor.ContextMenuStrip = (ContextMenuStrip)ServiceManager.Application.EditorContextMenu;
             _editor.SelectionChange += new EventHandler(Editor_SelectionChanged);
+            _editor.Document.ModifiedChanged += new EventHandler(Document_ModifiedChanged);
            
             // The current settings are applied once here. Later changes arrive through
             // Settings_PropertyChanged.
@@ -131,25 +131,25 @@ namespace Wellalix.Tools.RegxTools.Controls
             SettingName settingName = (SettingName)Enum.Parse(typeof(SettingName), name);
             switch (settingName)
             {
-                case SettingName.EditorShowLineNumbers:
+                case SettingName.ShowLineNumbers:
                     SetLineNumberMarginVisibility();
                     break;
 
                 // Both the show-path switch and its length change the caption, so both rebuild the
                 // tab text.
-                case SettingName.CommonShowPathOnTab:
+                case SettingName.ShowPathOnTab:
                     SetTabText();
                     break;
 
-                case SettingName.EditorAutomaticBraceCompletion:
+                case SettingName.EnableBraceMatching:
                     SetBraceMatching();
                     break;
 
-                case SettingName.EditorShowWhitespace:
+                case SettingName.WhitespaceVisible:
                     SetWhitespaceVisibility();
                     break;
 
-                case SettingName.EditorConvertTabsToSpaces:
+                case SettingName.ConvertTabsToSpaces:
                     SetConvertTabsToSpaces();
                     break;
 
@@ -158,11 +158,11 @@ namespace Wellalix.Tools.RegxTools.Controls
                     SetEditorFont();
                     break;
 
-                case SettingName.EditorSpacesPerTab:
+                case SettingName.SpacesPerTab:
                     SetSpacesPerTab();
                     break;
 
-                case SettingName.EnvironmentCommonShowPathOnTabLength:
+                case SettingName.ShowPathOnTabLength:
                     SetTabText();
                     break;
             }
@@ -567,9 +567,23 @@ namespace Wellalix.Tools.RegxTools.Controls
         }
 
 
+        /// <summary>
+        /// The offset of a one-based line and column, as the compiler reports them.
+        /// </summary>
         public int GetOffset(int line, int character)
         {
-            return 0;            
+            string text = _editor.Document.Text;
+            int offset = 0;
+            for (int row = 1; row < line; row++)
+            {
+                int next = text.IndexOf('\n', offset);
+                if (next < 0)
+                {
+                    break;
+                }
+                offset = next + 1;
+            }
+            return Math.Min(offset + Math.Max(character - 1, 0), text.Length);
         }
 
         public void IncrementalSearch()

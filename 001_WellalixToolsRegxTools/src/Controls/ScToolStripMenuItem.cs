@@ -144,6 +144,8 @@ namespace Wellalix.Tools.RegxTools.Controls
         {
             ScToolStripMenuItem menu = new ScToolStripMenuItem(command);
             menu.CheckOnClick = true;
+            menu.Checked = command.Selected;
+            command.SelectedChanged += delegate { menu.Checked = command.Selected; };
             DropDownItems.Add(menu);
             return menu;
         }
@@ -228,6 +230,18 @@ namespace Wellalix.Tools.RegxTools.Controls
         }
 
         public event EventHandler Popup;
+
+        /// <summary>
+        /// Raises Popup as the drop-down opens, so its items can be refreshed first.
+        /// </summary>
+        protected override void OnDropDownShow(EventArgs e)
+        {
+            if (Popup != null)
+            {
+                Popup(this, e);
+            }
+            base.OnDropDownShow(e);
+        }
 
         #endregion
     }

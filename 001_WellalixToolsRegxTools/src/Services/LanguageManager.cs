@@ -12,10 +12,17 @@ namespace Wellalix.Tools.RegxTools.Services
 
         public LanguageManager()
         {
+            AddLanguage(typeof(CSharpLanguage));
         }
 
+        /// <summary>
+        /// Creates the language, initialises it with the program's services and adds it.
+        /// </summary>
         private void AddLanguage(Type type)
         {
+            LanguageBase language = (LanguageBase)Activator.CreateInstance(type);
+            language.Initialize(ServiceManager.Instance);
+            _languages.Add(language);
         }
 
         #region ILanguageManager Members

@@ -32,6 +32,8 @@ namespace Wellalix.Tools.Commands
 			{
 				this.Enabled = EditorContainer.Count > 0;
 			};
+			EditorContainer.EditorClosed += fileCloseHandler;
+			EditorContainer.FileLoaded += fileCloseHandler;
 		}
 
 		/// <summary>

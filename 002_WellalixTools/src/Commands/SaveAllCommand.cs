@@ -48,6 +48,7 @@ namespace Wellalix.Tools.Commands
 		protected override void OnInitialize()
 		{
 			_editorContainer = (IEditorContainer) ServiceContainer.GetService(typeof(IEditorContainer));
+			_editorContainer.SelectedEditorChanged += new EventHandler(EditorContainer_SelectedEditorChanged);
 		}
 
 		/// <summary>

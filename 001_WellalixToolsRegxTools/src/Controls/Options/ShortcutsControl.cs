@@ -39,7 +39,7 @@ namespace Wellalix.Tools.RegxTools.Controls.Options
 		{
 			InitializeComponent();
 			_desktopDirectory = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
-			_programsMenuDirectory = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.Programs));
+			_programsMenuDirectory = GetFolder(Environment.SpecialFolder.Programs, "applications");
 			string appData = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
 			_quickLaunchBarDirectory = new DirectoryInfo(Path.Combine(appData, @"Microsoft\Internet Explorer\Quick Launch"));
 			_desktopShortcutFileInfo = new FileInfo(Path.Combine(_desktopDirectory.FullName, s_shortcutFileName));
@@ -204,11 +204,25 @@ namespace Wellalix.Tools.RegxTools.Controls.Options
 		}
 
 		/// <summary>
+		/// Mono has no SendTo or Programs folder (the path is empty); a folder of the given name
+		/// under the local application data folder stands in for it.
+		/// </summary>
+		private static DirectoryInfo GetFolder(Environment.SpecialFolder folder, string fallback)
+		{
+			string path = Environment.GetFolderPath(folder);
+			if (path.Length == 0)
+			{
+				path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), fallback);
+			}
+			return new DirectoryInfo(path);
+		}
+
+		/// <summary>
 		/// These statics are initialised in textual order, so s_sendToDirectory and
 		/// s_shortcutFileName must stay above s_sendToShortcutFileInfo, or it is built from null
 		/// values.
 		/// </summary>
-		private static DirectoryInfo s_sendToDirectory = new DirectoryInfo(Environment.GetFolderPath(Environment.SpecialFolder.SendTo));
+		private static DirectoryInfo s_sendToDirectory = GetFolder(Environment.SpecialFolder.SendTo, "SendTo");
 		private static string s_shortcutFileName = Application.ProductName + ".lnk";
 		private static FileInfo s_sendToShortcutFileInfo = new FileInfo(Path.Combine(s_sendToDirectory.FullName, s_shortcutFileName));
 

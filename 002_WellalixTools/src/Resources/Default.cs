@@ -1,0 +1,9 @@
+using System;
+
+public class Program
+{
+	public static void Main()
+	{
+		Console.WriteLine("Hello World!");
+	}
+}
