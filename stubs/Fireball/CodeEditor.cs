@@ -90,10 +90,7 @@ namespace Fireball.Windows.Forms.CodeEditor
         }
 
         /// <summary>A new point each time: column X and row Y of the end of the selection.</summary>
-        public TextPoint Position
-        {
-            get { return _editor.Document.IntPosToPoint(_editor.SelectionStart + _editor.SelectionLength); }
-        }
+        public TextPoint Position => _editor.Document.IntPosToPoint(_editor.SelectionStart + _editor.SelectionLength);
     }
 
     /// <summary>The view of an editor that searches its text.</summary>

@@ -157,10 +157,7 @@ namespace Fireball.Syntax
             return offset + Math.Max(0, Math.Min(point.X, end - offset));
         }
 
-        internal int RowCount
-        {
-            get { return CountRows(Text); }
-        }
+        internal int RowCount => CountRows(Text);
 
         internal bool IsBookmarked(int row)
         {
@@ -186,10 +183,7 @@ namespace Fireball.Syntax
         }
 
         /// <summary>Bookmarked rows in ascending order.</summary>
-        internal int[] Bookmarks
-        {
-            get { return _bookmarks.ToArray(); }
-        }
+        internal int[] Bookmarks => _bookmarks.ToArray();
 
         /// <summary>
         /// Called after an edit that started on <paramref name="row"/> (at its start when

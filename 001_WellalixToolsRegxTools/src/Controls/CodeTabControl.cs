@@ -25,9 +25,12 @@ namespace Wellalix.Tools.RegxTools.Controls
         public event EditorEventHandler FileLoading;
         public event EventHandler SelectedEditorChanged;
 
+        /// <summary>
+        /// Null when no page is open (Mono's TabControl can keep index 0 with no pages).
+        /// </summary>
         public new CodeTabPage SelectedTab
         {
-            get { return (CodeTabPage)base.SelectedTab; }
+            get { return TabPages.Count == 0 ? null : (CodeTabPage)base.SelectedTab; }
         }
 
         public IEditor SelectedEditor
