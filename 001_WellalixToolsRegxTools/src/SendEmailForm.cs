@@ -1,6 +1,7 @@
 using System;
 using System.Net.Mail;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace Wellalix.Tools.RegxTools
@@ -30,10 +31,13 @@ namespace Wellalix.Tools.RegxTools
             InitializeComponent();
         }
 
+        /// <summary>
+        /// Line breaks become spaces, since a mail subject is one line.
+        /// </summary>
         public string Subject
         {
             get { return txtSubject.Text; }
-            set { txtSubject.Text = value; }
+            set { txtSubject.Text = Regex.Replace(value ?? string.Empty, "\\s*[\\r\\n]+\\s*", " "); }
         }
 
         /// <summary>

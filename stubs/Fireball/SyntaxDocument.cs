@@ -47,7 +47,7 @@ namespace Fireball.Syntax
                 _bookmarks.Clear();
                 if (Editor != null)
                 {
-                    Editor.ResetText(text);
+                    Editor.LoadText(text);
                 }
                 else
                 {

@@ -52,6 +52,14 @@ namespace RegxTools.Tests
         }
 
         /// <summary>
+        /// A control of the main window, found by its name.
+        /// </summary>
+        public T Find<T>(string name) where T : Control
+        {
+            return (T)MainForm.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>
         /// Waits until the condition, checked on the UI thread, holds.
         /// </summary>
         public void WaitFor(Func<bool> condition)

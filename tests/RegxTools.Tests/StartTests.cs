@@ -22,7 +22,8 @@ namespace RegxTools.Tests
             _program.Run(delegate
             {
                 MainForm form = _program.MainForm;
-                Assert.Equal(Application.ProductName, form.Text);
+                Assert.Equal("RegxTools", form.Text);
+                Assert.True(form.Visible);
                 MenuStrip menu = (MenuStrip)ServiceManager.Application.MainMenu;
                 string[] menus = menu.Items.Cast<ToolStripItem>().Select(i => i.Text).ToArray();
                 Assert.Equal(new[] { "文件(&F)", "编辑(&E)", "视图(&V)", "测试(&D)", "生成(&B)", "工具(&T)", "帮助(&H)" }, menus);
