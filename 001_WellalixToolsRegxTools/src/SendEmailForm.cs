@@ -68,7 +68,11 @@ namespace Wellalix.Tools.RegxTools
                     message.SubjectEncoding = Encoding.UTF8;
                     message.BodyEncoding = Encoding.UTF8;
                     message.Subject = txtSubject.Text;
-                    message.Body = txtBody.Text + Environment.NewLine + Environment.NewLine + AdditionalBody;
+                    message.Body = txtBody.Text;
+                    if (AdditionalBody.Length > 0)
+                    {
+                        message.Body += Environment.NewLine + Environment.NewLine + AdditionalBody;
+                    }
                     client.Send(message);
                 }
                 this.DialogResult = DialogResult.OK;
