@@ -1,0 +1,144 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Wellalix.Tools.Commands;
+using Wellalix.Tools.Configuration;
+using Wellalix.Tools.Controls;
+using Wellalix.Tools.RegxTools;
+using Wellalix.Tools.RegxTools.Services;
+using Wellalix.Tools.Services;
+using Xunit;
+
+namespace RegxTools.Tests
+{
+    /// <summary>
+    /// Opening, saving and closing documents through CodeTabControl, and projects of them.
+    /// </summary>
+    [Collection("Program")]
+    public class DocumentTests
+    {
+        private readonly ProgramFixture _program;
+
+        public DocumentTests(ProgramFixture program)
+        {
+            _program = program;
+        }
+
+        private string Write(string name, string text)
+        {
+            string file = Path.Combine(_program.Home, name);
+            File.WriteAllText(file, text);
+            return file;
+        }
+
+        private IEditor Open(string file)
+        {
+            return _program.Run(() => ServiceManager.EditorContainer.LoadFile(new FileInfo(file), false));
+        }
+
+        [Fact]
+        public void OpenedFileIsSelectedWithItsLanguage()
+        {
+            IEditor editor = Open(Write("open.cs", "class A { }"));
+            _program.Run(delegate
+            {
+                Assert.Same(editor, ServiceManager.Editor);
+                Assert.Equal("C#", editor.Language.Name);
+                Assert.Equal("open.cs", ((TabPage)editor).Text);
+                Assert.Equal("class A { }", editor.Text);
+            });
+        }
+
+        [Fact]
+        public void EditMarksTheTabAndSaveWritesTheFile()
+        {
+            string file = Write("save.txt", "one");
+            IEditor editor = Open(file);
+            _program.Run(delegate
+            {
+                editor.InsertText("new ");
+                Assert.True(editor.Modified);
+                Assert.Equal("save.txt *", ((TabPage)editor).Text);
+                Assert.True(editor.Save());
+                Assert.Equal("save.txt", ((TabPage)editor).Text);
+            });
+            Assert.Equal("new one", File.ReadAllText(file));
+        }
+
+        [Fact]
+        public void ClosingRemovesTheTabAndRaisesTheEvents()
+        {
+            IEditor editor = Open(Write("close.txt", "x"));
+            _program.Run(delegate
+            {
+                IEditorContainer container = ServiceManager.EditorContainer;
+                int count = container.Count;
+                IEditor closed = null;
+                EditorEventHandler handler = delegate(object sender, EditorEventArgs e) { closed = e.Editor; };
+                container.EditorClosed += handler;
+                Assert.True(editor.Close());
+                container.EditorClosed -= handler;
+                Assert.Same(editor, closed);
+                Assert.Equal(count - 1, container.Count);
+                Assert.Equal(-1, container.IndexOf(editor));
+            });
+        }
+
+        [Fact]
+        public void NewMenuListsTheTemplatesAndOpenMenuTheFileDialog()
+        {
+            // A template added after start appears when the menu opens.
+            File.WriteAllText(Path.Combine(_program.Run(() => ServiceManager.Settings.TemplatesPath), "Extra.cs"), "");
+            _program.Run(delegate
+            {
+                IMenu fileMenu = ServiceManager.Application.MainMenu.MenuItems["文件(&F)"];
+                ToolStripMenuItem newMenu = (ToolStripMenuItem)fileMenu.MenuItems["新建(&N)"];
+                ToolStripMenuItem openMenu = (ToolStripMenuItem)fileMenu.MenuItems["打开(&O)"];
+                ((ToolStripMenuItem)fileMenu).ShowDropDown();
+                newMenu.ShowDropDown();
+                Assert.Contains("Default.cs", newMenu.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+                Assert.Contains("Extra.cs", newMenu.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+                openMenu.ShowDropDown();
+                Assert.Equal("打开文件(&O)...", openMenu.DropDownItems[0].Text);
+                ((ToolStripMenuItem)fileMenu).HideDropDown();
+            });
+        }
+
+        [Fact]
+        public void SavedProjectOpensItsSnippetsWithTheSelectedOne()
+        {
+            string first = Write("p1.cs", "class P1 { }");
+            string second = Write("p2.cs", "class P2 { }");
+            string projectFile = Path.Combine(_program.Home, "two.scproj");
+            SnippetProject project = new SnippetProject();
+            project.SelectedIndex = 1;
+            project.References.Add("/opt/extra.dll");
+            project.Infos.Add(new SnippetInfo(first));
+            project.Infos.Add(new SnippetInfo(second));
+            project.Save(projectFile);
+
+            _program.Run(delegate
+            {
+                IEditorContainer container = ServiceManager.EditorContainer;
+                int count = container.Count;
+                container.LoadProject(new FileInfo(projectFile));
+                Assert.Equal(count + 2, container.Count);
+                Assert.Equal("p2.cs", container.SelectedEditor.FileInfo.Name);
+                Assert.Equal("class P1 { }", container[count].Text);
+                Assert.Contains("/opt/extra.dll", ServiceManager.Settings.References.ToStringArray());
+            });
+        }
+    
+        [Fact]
+        public void ImportReadsTheSourceFilesOfAnOldProject()
+        {
+            string projectFile = Write("old.csproj", "<VisualStudioProject><CSHARP><Files><Include>"
+                + "<File RelPath=\"A.cs\" /><File RelPath=\"Sub\\B.vb\" /><File RelPath=\"Page.aspx\" /><File RelPath=\"App.ico\" />"
+                + "</Include></Files></CSHARP></VisualStudioProject>");
+            FileInfo[] files = (FileInfo[])typeof(ImportVisualStudioProjectCommand)
+                .GetMethod("GetFilesFromCSharpProject", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(null, new object[] { projectFile });
+            Assert.Equal(new[] { "A.cs", "B.vb", "Page.aspx" }, files.Select(f => f.Name));
+        }
+    }
+}
