@@ -384,8 +384,8 @@ namespace Wellalix.Tools.RegxTools
         /// <summary>
         /// Returns name unchanged unless a library of the current type already has exactly that
         /// name. The == comparison is ordinal and case-sensitive. On a clash it returns name + "-("
-        /// + DateTime.Now.ToString() + ")", for example "Mine" becomes "Mine-(" followed by the
-        /// current local time and ")". The time text follows the current culture's format.
+        /// + DateTime.Now.ToString("yyyyMMddHHmmss") + ")", for example "Mine" becomes "Mine-(" followed
+        /// by the current local time and ")". The time has no characters a file name forbids.
         /// </summary>
         private string getNewLibName(string name)
         {
@@ -402,7 +402,7 @@ namespace Wellalix.Tools.RegxTools
             {
                 if (m == name)
                 {
-                    return name + "-" + "(" + System.DateTime.Now.ToString() + ")";
+                    return name + "-" + "(" + System.DateTime.Now.ToString("yyyyMMddHHmmss") + ")";
                 }
             }
             return name;
