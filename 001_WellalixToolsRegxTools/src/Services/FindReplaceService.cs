@@ -109,6 +109,7 @@ namespace Wellalix.Tools.RegxTools.Services
             {
                 return 0;
             }
+            DocumentSelection before = editor.Selection;
             int count = 0;
             int end = 0;
             editor.Select(0, 0, false);
@@ -125,6 +126,15 @@ namespace Wellalix.Tools.RegxTools.Services
                 end = s.StartOffset + replacement.Length;
                 editor.Select(end, 0, false);
                 count++;
+            }
+            // The search that ended the loop may have selected a match again.
+            if (count == 0)
+            {
+                editor.Select(before.StartOffset, before.EndOffset - before.StartOffset, true);
+            }
+            else
+            {
+                editor.Select(end, 0, true);
             }
             return count;
         }
