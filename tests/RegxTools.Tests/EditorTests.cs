@@ -1,4 +1,6 @@
 using System.Windows.Forms;
+using Wellalix.Tools.Commands;
+using Wellalix.Tools.Forms;
 using Wellalix.Tools.RegxTools;
 using Wellalix.Tools.RegxTools.Commands;
 using Wellalix.Tools.RegxTools.Services;
@@ -97,6 +99,43 @@ namespace RegxTools.Tests
                 editor.Select(5, 0, true);
                 Assert.Equal("行 2", _program.Find<StatusStrip>("statusBar1").Items["lineStatusStripLabel"].Text);
                 Assert.Equal("列 3", _program.Find<StatusStrip>("statusBar1").Items["colStatusStripLabel"].Text);
+            });
+        }
+    
+        [Fact]
+        public void IndentAndOutdentChangeEverySelectedLine()
+        {
+            IEditor editor = Open("a\nb\nc");
+            _program.Run(delegate
+            {
+                editor.Select(0, 3, true);
+                Execute<IncreaseIndentCommand>();
+                Assert.Equal("\ta\n\tb\nc", editor.Text);
+                Execute<DecreaseIndentCommand>();
+                Assert.Equal("a\nb\nc", editor.Text);
+            });
+        }
+
+        [Fact]
+        public void GoToLineFormMovesTheCaretToTheLine()
+        {
+            IEditor editor = Open("l1\nl2\nl3\nl4");
+            _program.Run(delegate
+            {
+                using (GoToLineForm form = new GoToLineForm(ServiceManager.Instance))
+                {
+                    form.Show();
+                    foreach (Control control in form.Controls)
+                    {
+                        if (control is TextBox) control.Text = "3";
+                    }
+                    foreach (Control control in form.Controls)
+                    {
+                        if (control.Text == "确定") ((Button)control).PerformClick();
+                    }
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                }
+                Assert.Equal(2, editor.Position.Line);
             });
         }
     }

@@ -75,7 +75,7 @@ namespace Wellalix.Tools.Configuration
 
 		public static Settings Load(FileInfo file)
 		{
-			if (file.Exists)
+			if (File.Exists(file.FullName))
 			{
 				try
 				{
