@@ -1,8 +1,11 @@
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using Wellalix.Tools.Configuration;
 using Wellalix.Tools.RegxTools;
 using Wellalix.Tools.RegxTools.Commands;
 using Wellalix.Tools.RegxTools.Controls;
+using Wellalix.Tools.RegxTools.Controls.Options;
 using Wellalix.Tools.RegxTools.Services;
 using Xunit;
 
@@ -61,6 +64,20 @@ namespace RegxTools.Tests
                 ServiceManager.CommandManager[typeof(ViewRegxOutputCommand)].Execute();
                 Assert.True(_program.MainForm.RegexVisible);
             });
+        }
+    
+        [Fact]
+        public void OptionsTreeNestsPagesUnderTheNameBeforeTheBar()
+        {
+            using (TreeView tree = new TreeView())
+            {
+                OptionsForm.AddPageNodes(tree.Nodes, ((SettingsManager)ServiceManager.SettingsManager).SettingsControls);
+                Assert.Equal(new[] { "常规", "文本编辑器", "正则表达示", "文件" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal("快捷启动", tree.Nodes[0].Nodes[0].Text);
+                Assert.Equal(typeof(ShortcutsControl), tree.Nodes[0].Nodes[0].Tag);
+                Assert.Equal("字体", tree.Nodes[1].Nodes[0].Text);
+                Assert.Equal(typeof(FontsControl), tree.Nodes[1].Nodes[0].Tag);
+            }
         }
     }
 }
