@@ -146,20 +146,7 @@ namespace Wellalix.Tools.RegxTools
 
         private void btnClose_Click(object sender, EventArgs e)
         {
-            HideToOwner();
-        }
-
-        /// <summary>
-        /// Hides the window and gives the keyboard back to the main form (Mono leaves it with the
-        /// hidden window otherwise).
-        /// </summary>
-        private void HideToOwner()
-        {
             Hide();
-            if (Owner != null)
-            {
-                Owner.Activate();
-            }
         }
 
         protected override void OnFormClosing(FormClosingEventArgs e)
@@ -168,7 +155,7 @@ namespace Wellalix.Tools.RegxTools
             if (e.CloseReason == CloseReason.UserClosing)
             {
                 e.Cancel = true;
-                HideToOwner();
+                Hide();
             }
             base.OnFormClosing(e);
         }
