@@ -30,6 +30,7 @@ namespace Wellalix.Tools.RegxTools.Controls
             _command.EnabledChanged += new EventHandler(Command_EnabledChanged);
 
             ShortcutKeys = shortcutKeys;
+            Enabled = command.Enabled;
             if (command.SmallImage != null)
             {
                 // The image is drawn from a new bitmap built from the command's image rather than
