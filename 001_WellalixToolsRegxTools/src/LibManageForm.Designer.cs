@@ -52,18 +52,21 @@ namespace Wellalix.Tools.RegxTools
             this.tsmiUse.Name = "tsmiUse";
             this.tsmiUse.Size = new System.Drawing.Size(152, 22);
             this.tsmiUse.Text = "使用";
+            this.tsmiUse.Click += new System.EventHandler(this.tsbUseLib_Click);
             // 
             // tsmiRename
             // 
             this.tsmiRename.Name = "tsmiRename";
             this.tsmiRename.Size = new System.Drawing.Size(152, 22);
             this.tsmiRename.Text = "重命名";
+            this.tsmiRename.Click += new System.EventHandler(this.tsbRename_Click);
             // 
             // tsmiDelete
             // 
             this.tsmiDelete.Name = "tsmiDelete";
             this.tsmiDelete.Size = new System.Drawing.Size(152, 22);
             this.tsmiDelete.Text = "删除";
+            this.tsmiDelete.Click += new System.EventHandler(this.tsbDelete_Click);
             // 
             // toolStripSeparator1
             // 
@@ -75,6 +78,7 @@ namespace Wellalix.Tools.RegxTools
             this.toolStripMenuItem2.Name = "toolStripMenuItem2";
             this.toolStripMenuItem2.Size = new System.Drawing.Size(152, 22);
             this.toolStripMenuItem2.Text = "新建";
+            this.toolStripMenuItem2.Click += new System.EventHandler(this.tsbNewLib_Click);
             // 
             // toolStrip1
             // 

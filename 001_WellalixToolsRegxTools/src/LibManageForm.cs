@@ -186,6 +186,10 @@ namespace Wellalix.Tools.RegxTools
         private void tsbNewLib_Click(object sender, EventArgs e)
         {           
             NewRegexLibForm regexForm = new NewRegexLibForm();
+            if (this.libType == LibType.Code)
+            {
+                regexForm.FormTitle = "新建代码库";
+            }
             DialogResult result = regexForm.ShowDialog();
             if (result != DialogResult.OK)
             {
@@ -203,7 +207,6 @@ namespace Wellalix.Tools.RegxTools
             }
             if (this.libType == LibType.Code)
             {
-                regexForm.FormTitle = "新建代码库";
                 _prent.CurrentCodeLibName = regexForm.RegexLibName;
                 List<CodeFavorite> currentCodeLibs = new List<CodeFavorite>();
                 Favorites.SaveCodeFavorite(_prent.CurrentCodeLibName, currentCodeLibs);
