@@ -112,7 +112,7 @@ namespace RegxTools.Tests
             string projectFile = Path.Combine(_program.Home, "two.scproj");
             SnippetProject project = new SnippetProject();
             project.SelectedIndex = 1;
-            project.References.Add("/opt/extra.dll");
+            project.References.Add(typeof(SnippetProject).Assembly.Location);
             project.Infos.Add(new SnippetInfo(first));
             project.Infos.Add(new SnippetInfo(second));
             project.Save(projectFile);
@@ -125,7 +125,7 @@ namespace RegxTools.Tests
                 Assert.Equal(count + 2, container.Count);
                 Assert.Equal("p2.cs", container.SelectedEditor.FileInfo.Name);
                 Assert.Equal("class P1 { }", container[count].Text);
-                Assert.Contains("/opt/extra.dll", ServiceManager.Settings.References.ToStringArray());
+                Assert.Contains(typeof(SnippetProject).Assembly.Location, ServiceManager.Settings.References.ToStringArray());
             });
         }
     
