@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Fireball.CodeEditor.SyntaxFiles;
+using Wellalix.Tools.RegxTools;
+using Wellalix.Tools.RegxTools.Forms;
+using Xunit;
+
+namespace RegxTools.Tests
+{
+    /// <summary>
+    /// The regex and code libraries kept as XML files beside the program.
+    /// </summary>
+    public class FavoritesTests
+    {
+        private readonly string _name = "lib" + Guid.NewGuid().ToString("N");
+
+        [Fact]
+        public void RegexLibraryIsSavedAndReadBack()
+        {
+            Favorites.SaveRegexFavorite(_name, new List<RegexFavorite> { new RegexFavorite("数字", @"\d+", "整数"), new RegexFavorite("词", @"\w+", "") });
+            try
+            {
+                List<RegexFavorite> read = Favorites.LoadRegexLib(_name);
+                Assert.Equal(new[] { "数字", "词" }, read.Select(f => f.Title));
+                Assert.Equal(@"\d+", read[0].Pattern);
+                Assert.Equal("整数", read[0].Description);
+                Assert.Contains(_name, Favorites.GetRegexFileList());
+            }
+            finally
+            {
+                Favorites.DeleteLib(_name, LibType.RegularExpression);
+            }
+            Assert.DoesNotContain(_name, Favorites.GetRegexFileList());
+        }
+
+        [Fact]
+        public void CodeLibraryKeepsTheLanguageAndCanBeRenamed()
+        {
+            Favorites.SaveCodeFavorite(_name, new List<CodeFavorite> { new CodeFavorite("hello", "Console.WriteLine(1);", SyntaxLanguage.CSharp) });
+            string renamed = _name + "x";
+            Favorites.RenameLib(_name, renamed, LibType.Code);
+            try
+            {
+                Assert.DoesNotContain(_name, Favorites.GetCodeFileList());
+                CodeFavorite read = Favorites.LoadCodeLib(renamed).Single();
+                Assert.Equal("hello", read.Title);
+                Assert.Equal("Console.WriteLine(1);", read.Code);
+                Assert.Equal(SyntaxLanguage.CSharp, read.SyntaxLanguage);
+            }
+            finally
+            {
+                Favorites.DeleteLib(renamed, LibType.Code);
+            }
+        }
+
+        [Fact]
+        public void GeneratedCodeHoldsThePatternAsAVerbatimString()
+        {
+            using (BuildRegexCodeForm form = new BuildRegexCodeForm())
+            {
+                form.Pattern = "a\"b\\d";
+                string code = form.Controls.OfType<TextBox>().Single().Text;
+                Assert.Contains("new Regex(@\"a\"\"b\\d\")", code);
+                Assert.Contains("foreach (Match", code);
+            }
+        }
+    }
+}
