@@ -79,6 +79,20 @@ namespace RegxTools.Tests
         }
 
         [Fact]
+        public void RowsHoldingAMatchAreBookmarked()
+        {
+            IEditor editor = Run("a1\nb\nc22", @"\d+", "全部匹配");
+            _program.Run(delegate
+            {
+                editor.Select(0, 0, true);
+                editor.GoToNextBookmark();
+                Assert.Equal(2, editor.Position.Line);
+                editor.GoToNextBookmark();
+                Assert.Equal(0, editor.Position.Line);
+            });
+        }
+
+        [Fact]
         public void IgnoreCaseMatchesOtherCase()
         {
             Run("abc", "[A-Z]", "全部匹配", true);
