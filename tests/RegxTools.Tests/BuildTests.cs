@@ -22,13 +22,6 @@ namespace RegxTools.Tests
             _program = program;
         }
 
-        private IEditor Open(string name, string code)
-        {
-            string file = Path.Combine(_program.Home, name);
-            File.WriteAllText(file, code);
-            return _program.Run(() => ServiceManager.EditorContainer.LoadFile(new FileInfo(file), false));
-        }
-
         [Fact]
         public void StartRunsTheDefaultTemplateAndShowsItsOutput()
         {
@@ -45,7 +38,7 @@ namespace RegxTools.Tests
         [Fact]
         public void SyntaxErrorIsListedAndItsRowMovesTheCaret()
         {
-            IEditor editor = Open("Bad.cs", "class A\n{\n    void M() { int x = }\n}\n");
+            IEditor editor = _program.OpenFile(_program.WriteFile("Bad.cs", "class A\n{\n    void M() { int x = }\n}\n"));
             _program.Run(() => _program.MainForm.CompileAndRun(false, null, CompileType.Normal, true));
 
             ListView errors = _program.Find<ListView>("lvErrors");
@@ -67,7 +60,7 @@ namespace RegxTools.Tests
         [Fact]
         public void BuildAllToLibraryWritesTheAssembly()
         {
-            Open("Lib.cs", "public class Lib { }");
+            _program.OpenFile(_program.WriteFile("Lib.cs", "public class Lib { }"));
             string output = Path.Combine(_program.Home, "lib-out.dll");
             _program.Run(() => _program.MainForm.CompileAndRun(false, output, CompileType.Library, false));
             Assert.True(File.Exists(output));

@@ -24,22 +24,10 @@ namespace RegxTools.Tests
             _program = program;
         }
 
-        private string Write(string name, string text)
-        {
-            string file = Path.Combine(_program.Home, name);
-            File.WriteAllText(file, text);
-            return file;
-        }
-
-        private IEditor Open(string file)
-        {
-            return _program.Run(() => ServiceManager.EditorContainer.LoadFile(new FileInfo(file), false));
-        }
-
         [Fact]
         public void OpenedFileIsSelectedWithItsLanguage()
         {
-            IEditor editor = Open(Write("open.cs", "class A { }"));
+            IEditor editor = _program.OpenFile(_program.WriteFile("open.cs", "class A { }"));
             _program.Run(delegate
             {
                 Assert.Same(editor, ServiceManager.Editor);
@@ -52,8 +40,8 @@ namespace RegxTools.Tests
         [Fact]
         public void EditMarksTheTabAndSaveWritesTheFile()
         {
-            string file = Write("save.txt", "one");
-            IEditor editor = Open(file);
+            string file = _program.WriteFile("save.txt", "one");
+            IEditor editor = _program.OpenFile(file);
             _program.Run(delegate
             {
                 editor.InsertText("new ");
@@ -68,7 +56,7 @@ namespace RegxTools.Tests
         [Fact]
         public void ClosingRemovesTheTabAndRaisesTheEvents()
         {
-            IEditor editor = Open(Write("close.txt", "x"));
+            IEditor editor = _program.OpenFile(_program.WriteFile("close.txt", "x"));
             _program.Run(delegate
             {
                 IEditorContainer container = ServiceManager.EditorContainer;
@@ -107,8 +95,8 @@ namespace RegxTools.Tests
         [Fact]
         public void SavedProjectOpensItsSnippetsWithTheSelectedOne()
         {
-            string first = Write("p1.cs", "class P1 { }");
-            string second = Write("p2.cs", "class P2 { }");
+            string first = _program.WriteFile("p1.cs", "class P1 { }");
+            string second = _program.WriteFile("p2.cs", "class P2 { }");
             string projectFile = Path.Combine(_program.Home, "two.scproj");
             SnippetProject project = new SnippetProject();
             project.SelectedIndex = 1;
@@ -132,7 +120,7 @@ namespace RegxTools.Tests
         [Fact]
         public void ImportReadsTheSourceFilesOfAnOldProject()
         {
-            string projectFile = Write("old.csproj", "<VisualStudioProject><CSHARP><Files><Include>"
+            string projectFile = _program.WriteFile("old.csproj", "<VisualStudioProject><CSHARP><Files><Include>"
                 + "<File RelPath=\"A.cs\" /><File RelPath=\"Sub\\B.vb\" /><File RelPath=\"Page.aspx\" /><File RelPath=\"App.ico\" />"
                 + "</Include></Files></CSHARP></VisualStudioProject>");
             FileInfo[] files = (FileInfo[])typeof(ImportVisualStudioProjectCommand)

@@ -52,6 +52,24 @@ namespace RegxTools.Tests
         }
 
         /// <summary>
+        /// Writes a file of the test's home folder and returns its path.
+        /// </summary>
+        public string WriteFile(string name, string text)
+        {
+            string file = Path.Combine(Home, name);
+            File.WriteAllText(file, text);
+            return file;
+        }
+
+        /// <summary>
+        /// Opens the file as the program does, in a new tab.
+        /// </summary>
+        public Wellalix.Tools.Services.IEditor OpenFile(string file)
+        {
+            return Run(() => Wellalix.Tools.RegxTools.Services.ServiceManager.EditorContainer.LoadFile(new FileInfo(file), false));
+        }
+
+        /// <summary>
         /// A control of the main window, found by its name.
         /// </summary>
         public T Find<T>(string name) where T : Control

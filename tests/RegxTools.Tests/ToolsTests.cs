@@ -78,8 +78,7 @@ namespace RegxTools.Tests
         public void AddedAddInIsCopiedLoadedAndItsCommandRegistered()
         {
             string name = "AddIn" + Guid.NewGuid().ToString("N");
-            string source = Path.Combine(_program.Home, name + ".cs");
-            File.WriteAllText(source, "[Wellalix.Tools.Commands.AutoRegisterCommand] public class " + name
+            string source = _program.WriteFile(name + ".cs", "[Wellalix.Tools.Commands.AutoRegisterCommand] public class " + name
                 + "Command : Wellalix.Tools.Commands.CommandBase { public " + name + "Command() : base(\"AddIn.Try\") {} "
                 + "public override void Execute() {} public override string Text { get { return \"try\"; } } }");
             CompilerParameters parameters = new CompilerParameters(new[] { typeof(CommandBase).Assembly.Location, "System.Drawing.dll" }, Path.Combine(_program.Home, name + ".dll"));
