@@ -811,8 +811,10 @@ namespace Wellalix.Tools.RegxTools.Forms
                 tsdCodeLibOpen.Text = clicked;
             }
         }
-        private void InitCodeLanguages() {
-            string[] languages = {
+        /// <summary>
+        /// The languages offered for code favourites, by their SyntaxLanguage names.
+        /// </summary>
+        internal static readonly string[] CodeLanguages = {
                                      "Text",
                                      "XML",
                                      "HTML",
@@ -837,7 +839,8 @@ namespace Wellalix.Tools.RegxTools.Forms
                                      "Cobol",
                                      "CPP",
                                  };
-            foreach (string language in languages) {
+        private void InitCodeLanguages() {
+            foreach (string language in CodeLanguages) {
                 tsdLanguages.DropDown.Items.Add(language);
             }
         }

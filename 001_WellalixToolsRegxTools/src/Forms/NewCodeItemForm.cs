@@ -21,11 +21,7 @@ namespace Wellalix.Tools.RegxTools.Forms
         public NewCodeItemForm()
         {
             InitializeComponent();
-            // The same names FavoriteForm offers in its language drop-down.
-            cboLanguage.Items.AddRange(new object[] {
-                "Text", "XML", "HTML", "CSS", "JavaScript", "CSharp", "PHP", "DataFlex", "Delphi",
-                "Java", "JSP", "MSIL", "SqlServer2K5", "SqlServer2K", "MySql_SQL", "Oracle_SQL",
-                "Perl", "Python", "Rtf", "TurboPascal", "VBNET", "Cobol", "CPP" });
+            cboLanguage.Items.AddRange(FavoriteForm.CodeLanguages);
             cboLanguage.SelectedItem = "CSharp";
         }
 
