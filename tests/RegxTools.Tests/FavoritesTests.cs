@@ -11,11 +11,20 @@ using Xunit;
 namespace RegxTools.Tests
 {
     /// <summary>
-    /// The regex and code libraries kept as XML files beside the program.
+    /// The regex and code libraries kept as XML files beside the program. In the program's
+    /// collection, so no form is built while the program's thread draws: Mono's font code is not
+    /// safe to call from two threads at once.
     /// </summary>
+    [Collection("Program")]
     public class FavoritesTests
     {
+        private readonly ProgramFixture _program;
         private readonly string _name = "lib" + Guid.NewGuid().ToString("N");
+
+        public FavoritesTests(ProgramFixture program)
+        {
+            _program = program;
+        }
 
         [Fact]
         public void RegexLibraryIsSavedAndReadBack()
@@ -59,13 +68,16 @@ namespace RegxTools.Tests
         [Fact]
         public void GeneratedCodeHoldsThePatternAsAVerbatimString()
         {
-            using (BuildRegexCodeForm form = new BuildRegexCodeForm())
+            string code = _program.Run(delegate
             {
-                form.Pattern = "a\"b\\d";
-                string code = form.Controls.OfType<TextBox>().Single().Text;
-                Assert.Contains("new Regex(@\"a\"\"b\\d\")", code);
-                Assert.Contains("foreach (Match", code);
-            }
+                using (BuildRegexCodeForm form = new BuildRegexCodeForm())
+                {
+                    form.Pattern = "a\"b\\d";
+                    return form.Controls.OfType<TextBox>().Single().Text;
+                }
+            });
+            Assert.Contains("new Regex(@\"a\"\"b\\d\")", code);
+            Assert.Contains("foreach (Match", code);
         }
     }
 }
