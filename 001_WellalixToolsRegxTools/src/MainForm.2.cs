@@ -74,12 +74,13 @@ namespace Wellalix.Tools.RegxTools
 
 			string replacement = regexControl.Replacement;
 
+			string result;
 			if (matchAll)
-				rtxtResult.Text = r.Replace(ServiceManager.Editor.Text, replacement);
+				result = r.Replace(ServiceManager.Editor.Text, replacement);
 			else
-				rtxtResult.Text = r.Replace(ServiceManager.Editor.Text, replacement);
+				result = r.Replace(ServiceManager.Editor.Text, replacement);
 
-			bottomTabControl.SelectTab(tabReplace);
+			OnUIThread(delegate { rtxtResult.Text = result; bottomTabControl.SelectTab(tabReplace); });
 		}
 
 		/// <summary>
@@ -112,7 +113,7 @@ namespace Wellalix.Tools.RegxTools
 				return;
 			}
 
-			bottomTabControl.SelectTab(tabCaptures);
+			OnUIThread(delegate { bottomTabControl.SelectTab(tabCaptures); });
 		}
 
 		/// <summary>
@@ -171,16 +172,25 @@ namespace Wellalix.Tools.RegxTools
 
 
 
-			txtOutput.Text = string.Format("找到'{0}'项匹配！", i);
-
-			bottomTabControl.SelectTab(tabCaptures);
+			OnUIThread(delegate { txtOutput.Text = string.Format("找到'{0}'项匹配！", i); bottomTabControl.SelectTab(tabCaptures); });
 		}
 
 		private void ShowOutput(string text)
 		{
-			txtOutput.Text = text;
+			OnUIThread(delegate { txtOutput.Text = text; bottomTabControl.SelectTab(tabOutput); });
+		}
 
-			bottomTabControl.SelectTab(tabOutput);
+		/// <summary>
+		/// Runs the step on the UI thread. The regex runs call it from their worker thread: a page
+		/// first shown there would get its windows on that thread, which pumps no messages, so they
+		/// would never paint.
+		/// </summary>
+		private void OnUIThread(MethodInvoker step)
+		{
+			if (InvokeRequired)
+				Invoke(step);
+			else
+				step();
 		}
 
 		#endregion

@@ -107,6 +107,8 @@ namespace RegxTools.Tests
             IEditor editor = Run("a1b22c333", @"\d+", "全部替换", false, "#");
 
             Assert.Equal("a#b#c#", _program.Run(() => _program.Find<TextBoxBase>("rtxtResult").Text));
+            // The result page is shown from the program's thread, so its box's window is made there.
+            Assert.False(_program.Run(() => _program.Find<TextBoxBase>("rtxtResult").InvokeRequired));
             Assert.Equal("a1b22c333", _program.Run(() => editor.Text));
         }
 
