@@ -36,16 +36,17 @@ namespace Fireball.Syntax
                 : new Font(FontFamily.GenericMonospace, 10f);
             int tabSize = _document.Editor != null ? _document.Editor.TabSizeValue : 4;
             using (font)
-            using (StringFormat format = new StringFormat(StringFormatFlags.NoWrap))
             {
+                // Rows are drawn at a point and cut off by the clip: Mono's printer graphics draw
+                // nothing in a layout box only one line high.
                 Rectangle area = e.MarginBounds;
+                e.Graphics.SetClip(area);
                 float lineHeight = font.GetHeight(e.Graphics);
                 float y = area.Top;
                 int first = _next;
                 while (_next < _lines.Length && (y + lineHeight <= area.Bottom || _next == first))
                 {
-                    RectangleF box = new RectangleF(area.Left, y, area.Width, lineHeight);
-                    e.Graphics.DrawString(ExpandTabs(_lines[_next], tabSize), font, Brushes.Black, box, format);
+                    e.Graphics.DrawString(ExpandTabs(_lines[_next], tabSize), font, Brushes.Black, area.Left, y);
                     y += lineHeight;
                     _next++;
                 }

@@ -549,7 +549,8 @@ namespace Wellalix.Tools.RegxTools.Controls
             dialog.AllowSelection = true;
             dialog.AllowCurrentPage = true;
             dialog.ShowNetwork = true;
-            dialog.ShowDialog();
+            if (dialog.ShowDialog() == DialogResult.OK)
+                doc.Print();
             
         }
 
