@@ -68,7 +68,7 @@ namespace Wellalix.Tools.RegxTools
 						offset);
 
 					editor.Select(offset, 0, true);
-					tabControl.SelectedTab.Focus();
+					tabControl.SelectedTab.SetEditorFocus();
 				}
 			}
 			catch
@@ -166,7 +166,7 @@ namespace Wellalix.Tools.RegxTools
 
 			if (this.tabControl.SelectedTab != null)
 			{
-				this.tabControl.SelectedTab.Focus();
+				this.tabControl.SelectedTab.SetEditorFocus();
 			}
 			SetDocumentMenus();
 		}

@@ -57,9 +57,11 @@ namespace RegxTools.Tests
         public void ClosingRemovesTheTabAndRaisesTheEvents()
         {
             IEditor editor = _program.OpenFile(_program.WriteFile("close.txt", "x"));
+            IEditor next = _program.OpenFile(_program.WriteFile("next.txt", "y"));
             _program.Run(delegate
             {
                 IEditorContainer container = ServiceManager.EditorContainer;
+                container.SelectedEditor = editor;
                 int count = container.Count;
                 IEditor closed = null;
                 EditorEventHandler handler = delegate(object sender, EditorEventArgs e) { closed = e.Editor; };
@@ -69,6 +71,10 @@ namespace RegxTools.Tests
                 Assert.Same(editor, closed);
                 Assert.Equal(count - 1, container.Count);
                 Assert.Equal(-1, container.IndexOf(editor));
+                // The tab that takes its place is shown, and typing goes into it.
+                Assert.Same(next, container.SelectedEditor);
+                Assert.True(((Control)next).Visible);
+                Assert.True(((Control)next).ContainsFocus);
             });
         }
 

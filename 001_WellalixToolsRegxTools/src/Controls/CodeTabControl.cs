@@ -116,15 +116,27 @@ namespace Wellalix.Tools.RegxTools.Controls
             CodeTabPage page = (CodeTabPage)editor;
             if (editor.Modified)
             {
-                DialogResult result = Util.ShowQuestionMessageBox("保存文件", "'{0}' 已修改，是否保存？", true, page.Text);
+                DialogResult result = Util.ShowQuestionMessageBox("保存文件", "'{0}' 已修改，是否保存？", true, page.Text.TrimEnd(' ', '*'));
                 if (result == DialogResult.Cancel || (result == DialogResult.Yes && !editor.Save()))
                 {
                     return false;
                 }
             }
             Raise(EditorClosing, editor);
+            // Mono's TabControl does not show a page it selects itself when the selected one is
+            // removed, so the tab that takes its place, or else the one before, is selected first;
+            // disposing the page moves the focus to the tab control, so it goes back to the editor.
+            if (page == base.SelectedTab && TabPages.Count > 1)
+            {
+                int index = SelectedIndex;
+                SelectedIndex = index + 1 < TabPages.Count ? index + 1 : index - 1;
+            }
             TabPages.Remove(page);
             page.Dispose();
+            if (SelectedTab != null)
+            {
+                SelectedTab.SetEditorFocus();
+            }
             Raise(EditorClosed, editor);
             OnSelectedEditorChanged();
             return true;
