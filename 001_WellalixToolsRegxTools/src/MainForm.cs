@@ -495,6 +495,12 @@ namespace Wellalix.Tools.RegxTools
 		}
 
 		/// <summary>
+		/// Set by ExitCommand while it closes the form, so that close ends the program whatever
+		/// MinimizeToTrayOnClose says.
+		/// </summary>
+		internal bool IsExiting;
+
+		/// <summary>
 		/// A user close with MinimizeToTrayOnClose set becomes a minimize that also saves settings.
 		/// Otherwise, if any editor refuses to close, the close is cancelled. Window state is saved
 		/// only when the form really closes.
@@ -503,7 +509,7 @@ namespace Wellalix.Tools.RegxTools
 		{
 			Settings settings = ServiceManager.Settings;
 
-			if (e.CloseReason == CloseReason.UserClosing && settings.MinimizeToTrayOnClose && this.WindowState != FormWindowState.Minimized)
+			if (!IsExiting && e.CloseReason == CloseReason.UserClosing && settings.MinimizeToTrayOnClose && this.WindowState != FormWindowState.Minimized)
 			{
 				e.Cancel = true;
 				this.SaveSettings();

@@ -17,7 +17,9 @@ namespace Wellalix.Tools.RegxTools.Commands
 
         public override void Execute()
         {
+            ((MainForm)_form).IsExiting = true;
             _form.Close();
+            ((MainForm)_form).IsExiting = false;
         }
 
         public override string Text
