@@ -70,7 +70,7 @@ namespace Wellalix.Tools.RegxTools
 		{
 			bool matchAll = true;
 
-			listView1.Items.Clear();
+			OnUIThread(delegate { listView1.Items.Clear(); });
 
 			string replacement = regexControl.Replacement;
 
@@ -90,9 +90,9 @@ namespace Wellalix.Tools.RegxTools
 		private void OnMatch(Regex r)
 		{
 			Match m = r.Match(ServiceManager.Editor.Text);
-			listView1.Items.Clear();
+			OnUIThread(delegate { listView1.Items.Clear(); });
 
-			ServiceManager.Editor.ClearBookmarks();
+			OnUIThread(delegate { ServiceManager.Editor.ClearBookmarks(); });
 
 			if (m.Success)
 			{
@@ -103,8 +103,8 @@ namespace Wellalix.Tools.RegxTools
 				{
 					item = new CaptureListViewItem(i++, "", c);
 					item.Tag = c;
-					listView1.Items.Add(item);
-					ServiceManager.Editor.ToggleBookmarkByOffset(c.Index);
+					OnUIThread(delegate { listView1.Items.Add(item); });
+					OnUIThread(delegate { ServiceManager.Editor.ToggleBookmarkByOffset(c.Index); });
 				}
 			}
 			else
@@ -125,7 +125,7 @@ namespace Wellalix.Tools.RegxTools
 		{
 			MatchCollection mc = r.Matches(ServiceManager.Editor.Text);
 
-			listView1.Items.Clear();
+			OnUIThread(delegate { listView1.Items.Clear(); });
 			int i = 1;
 			CaptureListViewItem item;
 
@@ -141,7 +141,7 @@ namespace Wellalix.Tools.RegxTools
 					item = new CaptureListViewItem(i++, "", m.Captures[0]);
 					// Selecting the item later uses this editor to jump to the match.
 					item.Tag = ServiceManager.Editor;
-					listView1.Items.Add(item);
+					OnUIThread(delegate { listView1.Items.Add(item); });
 				}
 			}
 
@@ -153,14 +153,17 @@ namespace Wellalix.Tools.RegxTools
 			{
 				// Bookmarks are placed only when the list holds exactly the items added by this
 				// run.
-				if ((listView1.Items.Count > 0) && (listView1.Items.Count == i))
+				OnUIThread(delegate
 				{
-					for (int j = 0; j < i; j++)
+					if ((listView1.Items.Count > 0) && (listView1.Items.Count == i))
 					{
-						int index = ((CaptureListViewItem)listView1.Items[j]).Capture.Index;
-						ServiceManager.Editor.ToggleBookmarkByOffset(index);
+						for (int j = 0; j < i; j++)
+						{
+							int index = ((CaptureListViewItem)listView1.Items[j]).Capture.Index;
+							ServiceManager.Editor.ToggleBookmarkByOffset(index);
+						}
 					}
-				}
+				});
 			}
 
 
@@ -181,9 +184,9 @@ namespace Wellalix.Tools.RegxTools
 		}
 
 		/// <summary>
-		/// Runs the step on the UI thread. The regex runs call it from their worker thread: a page
-		/// first shown there would get its windows on that thread, which pumps no messages, so they
-		/// would never paint.
+		/// Runs the step on the UI thread. The regex runs call it from their worker thread for every
+		/// touch of the window's controls: a page first shown there would get its windows on that
+		/// thread, which pumps no messages, so they would never paint.
 		/// </summary>
 		private void OnUIThread(MethodInvoker step)
 		{

@@ -139,16 +139,33 @@ namespace Wellalix.Tools.RegxTools
 				ServiceManager.Editor.ClearBookmarks();
 			} 
 
-			// OnEndRegexRun is called on the worker thread when the delegate returns.
-			regexResult = method.BeginInvoke(regex, OnEndRegexRun, null);
+			// OnEndRegexRun is called on the worker thread when the delegate returns; the delegate
+			// goes along as the state, for EndInvoke.
+			regexResult = method.BeginInvoke(regex, OnEndRegexRun, method);
 
 		}
 
 		/// <summary>
-		/// Completion callback for RegexRun. It puts Run and Stop back to their idle states.
+		/// Completion callback for RegexRun. On the UI thread, it shows an error the run threw and
+		/// puts Run and Stop back to their idle states.
 		/// </summary>
 		public void OnEndRegexRun(IAsyncResult asyncResult)
 		{
+			if (InvokeRequired)
+			{
+				Invoke(new AsyncCallback(OnEndRegexRun), asyncResult);
+				return;
+			}
+
+			try
+			{
+				((RegexTestRun)asyncResult.AsyncState).EndInvoke(asyncResult);
+			}
+			catch (Exception ex)
+			{
+				ShowOutput(ex.Message);
+			}
+
 			if (asyncResult.IsCompleted)
 			{
 				ServiceManager.CommandManager[typeof(RegexTestCommand)].Enabled = true;
@@ -158,7 +175,8 @@ namespace Wellalix.Tools.RegxTools
 
 		/// <summary>
 		/// Only raises a flag. OnMatchAll stops at its next match, while OnReplace and OnSplit run
-		/// to the end. The commands are reset at once, without waiting for the worker.
+		/// to the end. Stop is disabled at once; Run comes back when the worker has ended, so that
+		/// no second run starts beside it.
 		/// </summary>
 		public void StopRegexRun()
 		{
@@ -167,7 +185,7 @@ namespace Wellalix.Tools.RegxTools
 				this.isStop = true;
 			}
 
-			ServiceManager.CommandManager[typeof(RegexTestCommand)].Enabled = true;
+			ServiceManager.CommandManager[typeof(RegexTestCommand)].Enabled = regexResult == null || regexResult.IsCompleted;
 			ServiceManager.CommandManager[typeof(StopRegexTestCommand)].Enabled = false;
 		}
 

@@ -1,5 +1,7 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
+using Wellalix.Tools.Commands;
 using Wellalix.Tools.Configuration;
 using Wellalix.Tools.RegxTools;
 using Wellalix.Tools.RegxTools.Commands;
@@ -28,19 +30,24 @@ namespace RegxTools.Tests
         /// </summary>
         private IEditor Run(string text, string pattern, string matchTypeText, bool ignoreCase = false, string replacement = "")
         {
-            IEditor editor = _program.Run(delegate
-            {
-                IEditor opened = ServiceManager.EditorContainer.LoadText("regex", text);
-                RegexControl pane = _program.MainForm.RegexControl;
-                pane.Pattern = pattern;
-                pane.Replacement = replacement;
-                Check<RadioButton>(pane, matchTypeText, true);
-                Check<CheckBox>(pane, "忽略大小写", ignoreCase);
-                _program.MainForm.RegexRun();
-                return opened;
-            });
+            IEditor editor = _program.Run(() => Start(text, pattern, matchTypeText, ignoreCase, replacement));
             _program.WaitFor(() => ServiceManager.CommandManager[typeof(RegexTestCommand)].Enabled);
             return editor;
+        }
+
+        /// <summary>
+        /// On the program's thread: opens a document with the text, sets the pane and starts a run.
+        /// </summary>
+        private IEditor Start(string text, string pattern, string matchTypeText, bool ignoreCase = false, string replacement = "")
+        {
+            IEditor opened = ServiceManager.EditorContainer.LoadText("regex", text);
+            RegexControl pane = _program.MainForm.RegexControl;
+            pane.Pattern = pattern;
+            pane.Replacement = replacement;
+            Check<RadioButton>(pane, matchTypeText, true);
+            Check<CheckBox>(pane, "忽略大小写", ignoreCase);
+            _program.MainForm.RegexRun();
+            return opened;
         }
 
         private static void Check<T>(Control parent, string text, bool value) where T : ButtonBase
@@ -76,6 +83,46 @@ namespace RegxTools.Tests
             Assert.Equal("找到'3'项匹配！", Output());
             _program.Run(delegate { _program.Find<ListView>("listView1").Items[1].Selected = true; });
             Assert.Equal("22", _program.Run(() => editor.SelectedText));
+        }
+
+        [Fact]
+        public void MatchesAreListedWithTheCrossThreadCheckOn()
+        {
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
+            {
+                Run("a1b22", @"\d+", "全部匹配");
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = false;
+            }
+            Assert.Equal(2, Rows().Length);
+        }
+
+        [Fact]
+        public void StopLeavesRunOffUntilTheWorkerEndsAndTheEndIsHandledOnTheProgramsThread()
+        {
+            ICommand run = ServiceManager.CommandManager[typeof(RegexTestCommand)];
+            bool? endedOffThread = null;
+            EventHandler changed = delegate { endedOffThread = _program.MainForm.InvokeRequired; };
+            run.EnabledChanged += changed;
+            try
+            {
+                // A replace runs to its end whatever Stop says, and this pattern backtracks for a while.
+                Assert.False(_program.Run(delegate
+                {
+                    Start(new string('a', 20), "(a+)+b", "全部替换");
+                    _program.MainForm.StopRegexRun();
+                    return run.Enabled;
+                }));
+                _program.WaitFor(() => run.Enabled);
+            }
+            finally
+            {
+                run.EnabledChanged -= changed;
+            }
+            Assert.False(endedOffThread);
         }
 
         [Fact]

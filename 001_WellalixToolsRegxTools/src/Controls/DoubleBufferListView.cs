@@ -9,8 +9,6 @@ namespace Wellalix.Tools.RegxTools.Controls
     {
         public DoubleBufferListView()
         {
-            //为了防止添加项时出现异常InvalidOperationException,增加的设置
-            System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
             // Paint buffering reduces flicker while many items are added.
             this.SetStyle(
                 ControlStyles.OptimizedDoubleBuffer |

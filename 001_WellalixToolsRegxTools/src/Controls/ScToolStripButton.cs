@@ -53,6 +53,7 @@ namespace Wellalix.Tools.RegxTools.Controls
             if(Owner != null && Owner.InvokeRequired)
             {
                 Owner.Invoke(new MethodInvoker(SetVisualState));
+                return;
             }
             this.Enabled = _command.Enabled;
             this.Checked = _command.Selected;
