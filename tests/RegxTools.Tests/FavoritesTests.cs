@@ -2,8 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Fireball.CodeEditor.SyntaxFiles;
+using Fireball.Windows.Forms;
 using Wellalix.Tools.RegxTools;
 using Wellalix.Tools.RegxTools.Forms;
 using Xunit;
@@ -62,6 +64,52 @@ namespace RegxTools.Tests
             finally
             {
                 Favorites.DeleteLib(renamed, LibType.Code);
+            }
+        }
+
+        private static T Field<T>(FavoriteForm form, string name)
+        {
+            return (T)typeof(FavoriteForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        /// <summary>
+        /// The library drop-downs' command buttons (organise, new library) and an item deselected by
+        /// a click on empty space leave the current library and the edited code as they are.
+        /// </summary>
+        [Fact]
+        public void LibraryCommandsAndDeselectingKeepTheLibraryAndTheEdit()
+        {
+            Favorites.SaveCodeFavorite(_name, new List<CodeFavorite> { new CodeFavorite("hello", "one", SyntaxLanguage.CSharp) });
+            try
+            {
+                _program.Run(delegate
+                {
+                    using (FavoriteForm form = new FavoriteForm())
+                    {
+                        form.LoadCodeLib(_name);
+                        string regexLib = form.CurrentRegexLibName;
+                        foreach (string drop in new[] { "tsdCodeLibOpen", "tspRegexOpen" })
+                        {
+                            ToolStripDropDownButton open = Field<ToolStripDropDownButton>(form, drop);
+                            typeof(ToolStripDropDownItem).GetMethod("OnDropDownItemClicked", BindingFlags.Instance | BindingFlags.NonPublic)
+                                .Invoke(open, new object[] { new ToolStripItemClickedEventArgs(open.DropDownItems.OfType<ToolStripButton>().First()) });
+                        }
+                        Assert.Equal(_name, form.CurrentCodeLibName);
+                        Assert.Equal(regexLib, form.CurrentRegexLibName);
+
+                        ListView list = Field<ListView>(form, "listViewCode");
+                        CodeEditorControl editor = Field<CodeEditorControl>(form, "CodeEditor");
+                        list.Items[0].Selected = true;
+                        Assert.Equal("one", editor.Document.Text);
+                        editor.Document.Text = "two";
+                        list.Items[0].Selected = false;
+                        Assert.Equal("two", editor.Document.Text);
+                    }
+                });
+            }
+            finally
+            {
+                Favorites.DeleteLib(_name, LibType.Code);
             }
         }
 

@@ -783,7 +783,7 @@ namespace Wellalix.Tools.RegxTools.Forms
 
         private void listViewCode_ItemSelectionChanged(object sender, ListViewItemSelectionChangedEventArgs e) {
             CodeFavorite cf = e.Item.Tag as CodeFavorite;
-            if (cf == null) {
+            if (cf == null || !e.IsSelected) {
                 return;
             }
 
@@ -806,7 +806,7 @@ namespace Wellalix.Tools.RegxTools.Forms
 
         private void tsdCodeLibOpen_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e) {
             string clicked = e.ClickedItem.Text;
-            if (!string.IsNullOrEmpty(clicked)) {
+            if (!string.IsNullOrEmpty(clicked) && !(e.ClickedItem is ToolStripButton)) {
                 LoadCodeLib(clicked);
                 tsdCodeLibOpen.Text = clicked;
             }
@@ -997,7 +997,7 @@ namespace Wellalix.Tools.RegxTools.Forms
 
         private void tspRegexOpen_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e) {
             string clicked = e.ClickedItem.Text;
-            if (!string.IsNullOrEmpty(clicked)) {
+            if (!string.IsNullOrEmpty(clicked) && !(e.ClickedItem is ToolStripButton)) {
                 LoadRegexLib(clicked);
                 tspRegexOpen.Text = currentRegexLibName;
             }
