@@ -352,8 +352,8 @@ namespace Wellalix.Tools.RegxTools
 
 		/// <summary>
 		/// allFiles compiles every open editor together, and all of them must share one language
-		/// type. With no editors open it falls back to the single-editor path. When run is false
-		/// the method stops after compiling.
+		/// type. With no editors open it does nothing. When run is false the method stops after
+		/// compiling.
 		/// </summary>
 		internal void CompileAndRun(bool allFiles, string outputFilename, CompileType compileType, bool run)
 		{
@@ -404,7 +404,8 @@ namespace Wellalix.Tools.RegxTools
 
 				if (firstLanguage == null)
 				{
-					allFiles = false;
+					// No editor is open, so there is nothing to compile.
+					return;
 				}
 				else
 				{
@@ -424,7 +425,13 @@ namespace Wellalix.Tools.RegxTools
 			}
 			else if (outputFilename == null)
 			{
-				outputPath = Path.Combine(CompilerUtil.GetNewCompileFolder(), "output");
+				outputPath = CompilerUtil.GetNewCompileFolder();
+				// GetNewCompileFolder has already told the user why the folder could not be made.
+				if (outputPath == null)
+				{
+					return;
+				}
+				outputPath = Path.Combine(outputPath, "output");
 			}
 			else
 			{
@@ -522,14 +529,15 @@ namespace Wellalix.Tools.RegxTools
 			try
 			{
 				// With RunFromCommandPrompt, comspec runs the program with /k so the console stays
-				// open after it exits.
+				// open after it exits. Either way the references go beside the program, and it starts
+				// in its own folder.
 				string fileName = ServiceManager.Settings.RunFromCommandPrompt ? Environment.GetEnvironmentVariable("comspec") : outputPath;
 				string arguments = ServiceManager.Settings.RunFromCommandPrompt ? "/k \"" + outputPath + "\"" : "";
 
-				CompilerUtil.CopyReferences(new FileInfo(fileName).Directory);
+				CompilerUtil.CopyReferences(new FileInfo(outputPath).Directory);
 
 				ProcessStartInfo startInfo = new ProcessStartInfo(fileName);
-				startInfo.WorkingDirectory = Path.GetDirectoryName(fileName);
+				startInfo.WorkingDirectory = Path.GetDirectoryName(outputPath);
 				startInfo.Arguments = arguments;
 
 				if (ServiceManager.Settings.RedirectOutput)

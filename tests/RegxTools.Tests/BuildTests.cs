@@ -1,7 +1,11 @@
+using System;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Wellalix.Tools;
+using Wellalix.Tools.Languages;
 using Wellalix.Tools.RegxTools;
 using Wellalix.Tools.RegxTools.Services;
 using Wellalix.Tools.Services;
@@ -55,6 +59,38 @@ namespace RegxTools.Tests
                     .Invoke(errors, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
             });
             Assert.Equal(2, _program.Run(() => editor.Position.Line));
+        }
+
+        [Fact]
+        public void CommandPromptRunStartsInTheOutputFolder()
+        {
+            string shell = _program.WriteFile("comspec", "#!/bin/sh\npwd\n");
+            Process.Start("chmod", "+x " + shell).WaitForExit();
+            Environment.SetEnvironmentVariable("comspec", shell);
+            _program.OpenFile(_program.WriteFile("Prompt.cs", "class P { static void Main() { } }"));
+            _program.Run(delegate
+            {
+                ServiceManager.Settings.RunFromCommandPrompt = true;
+                try
+                {
+                    _program.MainForm.CompileAndRun(false, null, CompileType.Normal, true);
+                }
+                finally
+                {
+                    ServiceManager.Settings.RunFromCommandPrompt = false;
+                }
+            });
+            string folder = _program.Run(() => _program.Find<TextBox>("txtOutput").Text).Trim().Split('\n').Last().Trim();
+            Assert.True(File.Exists(Path.Combine(folder, "output.exe")), folder);
+        }
+
+        [Fact]
+        public void AliasIsFoundByItsTypeName()
+        {
+            AliasProvider aliases = new AliasProvider(false);
+            aliases.AddAlias("int", "System.Int32");
+            Assert.Equal("int", aliases.GetAlias("system.int32"));
+            Assert.Equal("", aliases.GetAlias("System.String"));
         }
 
         [Fact]

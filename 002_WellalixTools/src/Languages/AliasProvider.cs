@@ -9,7 +9,7 @@ namespace Wellalix.Tools.Languages
 	public class AliasProvider : IAliasProvider
 	{
 		/// <summary>
-		/// Maps alias to type name; the key comparison follows the caseSensitive flag passed to the
+		/// Maps type name to alias; the key comparison follows the caseSensitive flag passed to the
 		/// constructor.
 		/// </summary>
 		private IDictionary _aliases;
@@ -38,9 +38,9 @@ namespace Wellalix.Tools.Languages
 		/// <param name="alias">The alias.</param>
 		public void AddAlias(string alias, string typeName)
 		{
-			// IDictionary.Add throws if the alias is already present, so each alias can be
-			// registered only once.
-			_aliases.Add(alias, typeName);
+			// IDictionary.Add throws if the type name is already present, so each type name can
+			// have only one alias.
+			_aliases.Add(typeName, alias);
 		}
 
 		/// <summary>
@@ -50,9 +50,7 @@ namespace Wellalix.Tools.Languages
 		/// <returns>The alias, or an empty string if one is not available.</returns>
 		public string GetAlias(string typeName)
 		{
-			// The indexer is keyed by alias, so the argument is looked up among the aliases, not
-			// among the type names.
-			return (string) _aliases[typeName];
+			return (string) _aliases[typeName] ?? string.Empty;
 		}
 	}
 }
