@@ -37,7 +37,8 @@ namespace Wellalix.Tools.RegxTools
             string text = string.Empty;
             #region
             // If the download or the load throws, no tab is opened and the error message shows the
-            // address as requested, including any added scheme.
+            // address as requested, including any added scheme; the dialog stays open with the
+            // button enabled again, so the address can be corrected.
             try
             {
                 text = PageUtil.GetPageText(url, out charset);
@@ -48,6 +49,8 @@ namespace Wellalix.Tools.RegxTools
             catch (Exception eee)
             {
                 Util.ShowErrorMessageBox("打开网址'{0}'时出现错误 :\n\n{1}", new string[] { url, eee.Message });
+                btnOpen.Enabled = true;
+                this.DialogResult = DialogResult.None;
             }
             #endregion
         }

@@ -5,6 +5,7 @@ using Wellalix.Tools.Commands;
 using Wellalix.Tools.Configuration;
 using Wellalix.Tools.Controls;
 using Wellalix.Tools.RegxTools;
+using Wellalix.Tools.RegxTools.Commands;
 using Wellalix.Tools.RegxTools.Services;
 using Wellalix.Tools.Services;
 using Xunit;
@@ -94,6 +95,12 @@ namespace RegxTools.Tests
                 Assert.Contains("Extra.cs", newMenu.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
                 openMenu.ShowDropDown();
                 Assert.Equal("打开文件(&O)...", openMenu.DropDownItems[0].Text);
+                // Opening it again clears away the items made before, which still follow their command.
+                openMenu.HideDropDown();
+                openMenu.ShowDropDown();
+                ICommand open = ServiceManager.CommandManager[typeof(OpenFileCommand)];
+                open.Enabled = false;
+                open.Enabled = true;
                 ((ToolStripMenuItem)fileMenu).HideDropDown();
             });
         }

@@ -3,8 +3,10 @@ using System.CodeDom.Compiler;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Reflection;
 using System.Text;
 using System.Threading;
+using System.Windows.Forms;
 using Microsoft.CSharp;
 using Wellalix.Tools.Commands;
 using Wellalix.Tools.RegxTools;
@@ -72,6 +74,27 @@ namespace RegxTools.Tests
             Assert.Equal("gbk", charset.ToLower());
             Assert.Equal("<p>正则</p>", Fetch("text/html", Encoding.UTF8.GetBytes("<p>正则</p>"), out charset));
             Assert.Equal("utf-8", charset.ToLower());
+        }
+
+        [Fact]
+        public void FailedPageOpenLetsTheAddressBeTriedAgain()
+        {
+            _program.Run(delegate
+            {
+                using (OpenUrlForm form = new OpenUrlForm())
+                using (System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer())
+                {
+                    // Closes the error message that the refused connection brings up.
+                    closer.Tick += delegate { foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) open.Close(); };
+                    closer.Start();
+                    form.Controls.Find("txtURL", true)[0].Text = "127.0.0.1:1/x";
+                    Button button = (Button)form.Controls.Find("btnOpen", true)[0];
+                    form.Show();
+                    button.PerformClick();
+                    Assert.True(button.Enabled);
+                    Assert.Equal(DialogResult.None, form.DialogResult);
+                }
+            });
         }
 
         [Fact]

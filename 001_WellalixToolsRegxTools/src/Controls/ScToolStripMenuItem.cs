@@ -88,7 +88,7 @@ namespace Wellalix.Tools.RegxTools.Controls
             // This has very complicated threading rules and it actually makes more sense to 
             // always use Invoke
 
-            if (Owner.InvokeRequired)
+            if (Owner != null && Owner.InvokeRequired)
             {
                 Owner.Invoke(new MethodInvoker(SetVisualState));
                 return;
