@@ -555,7 +555,10 @@ namespace Wellalix.Tools.RegxTools
 				settings.WindowIsMaximized = (this.WindowState == FormWindowState.Maximized);
 
 				settings.ShowErrorsOutput = this.bottomTabControl.Visible;
-				settings.WindowLocation = this.Location;
+				if (this.WindowState != FormWindowState.Minimized)
+				{
+					settings.WindowLocation = this.Location;
+				}
 
 				// Delete old compilation folders
 				Util.DeleteTempCompileFolder();

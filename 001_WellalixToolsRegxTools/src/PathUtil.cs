@@ -85,16 +85,21 @@ namespace Wellalix.Tools.RegxTools
 
             RegistryKey assemblyFolders = Registry.LocalMachine.OpenSubKey(@"software\microsoft\.NETFramework\AssemblyFolders");
             ArrayList folders = new ArrayList();
+            ArrayList folderNames = new ArrayList();
             if(assemblyFolders != null)
             {
                 foreach(string subKeyName in assemblyFolders.GetSubKeyNames())
                 {
-                    string val = (string)assemblyFolders.OpenSubKey(subKeyName).GetValue(null);
-                    if(val != null && !folders.Contains(val) && !string.IsNullOrEmpty(val))
+                    RegistryKey subKey = assemblyFolders.OpenSubKey(subKeyName);
+                    string val = (string)subKey.GetValue(null);
+                    subKey.Close();
+                    if(val != null && !folderNames.Contains(val) && !string.IsNullOrEmpty(val))
                     {
+                        folderNames.Add(val);
                         folders.Add(new DirectoryInfo(val));
                     }
                 }
+                assemblyFolders.Close();
             }
 
             // Added last so the registry folders are searched before it.

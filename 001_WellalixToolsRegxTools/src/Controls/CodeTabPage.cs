@@ -100,6 +100,18 @@ namespace Wellalix.Tools.RegxTools.Controls
             this.Controls.Add(_editor);
         }
 
+        /// <summary>
+        /// A closed page stops following the settings, which outlive it.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                ServiceManager.Settings.PropertyChanged -= new PropertyChangedEventHandler(Settings_PropertyChanged);
+            }
+            base.Dispose(disposing);
+        }
+
         
         private void Document_Change(object sender, EventArgs e)
         {            

@@ -31,6 +31,7 @@ namespace Wellalix.Tools.Commands
 				// Exported only after the user confirms the dialog.
 				Editor.ExportHtmlToFile(new System.IO.FileInfo(fileDialog.FileName));
 			}
+			fileDialog.Dispose();
 		}
 
 		/// <summary>

@@ -23,8 +23,8 @@ namespace Wellalix.Tools.Commands
 			GoToLineForm dlg = new GoToLineForm(ServiceContainer);
 
 			dlg.ShowDialog();
-			// Closed explicitly after the modal dialog returns.
-			dlg.Close();
+			// A modal dialog is not disposed when it closes, so it is disposed here.
+			dlg.Dispose();
 		}
 
 		/// <summary>

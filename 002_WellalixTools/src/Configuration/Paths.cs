@@ -50,7 +50,7 @@ namespace Wellalix.Tools.Configuration
 					_mySnippetsDirectory = new DirectoryInfo(
 						Path.Combine(
 						Environment.GetFolderPath(Environment.SpecialFolder.Personal), 
-						"My Document"
+						"My Snippets"
 						)
 						);
 				}
