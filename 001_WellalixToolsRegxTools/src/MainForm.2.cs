@@ -90,9 +90,7 @@ namespace Wellalix.Tools.RegxTools
 		private void OnMatch(Regex r)
 		{
 			Match m = r.Match(ServiceManager.Editor.Text);
-			OnUIThread(delegate { listView1.Items.Clear(); });
-
-			OnUIThread(delegate { ServiceManager.Editor.ClearBookmarks(); });
+			OnUIThread(delegate { listView1.Items.Clear(); ServiceManager.Editor.ClearBookmarks(); });
 
 			if (m.Success)
 			{
@@ -103,8 +101,7 @@ namespace Wellalix.Tools.RegxTools
 				{
 					item = new CaptureListViewItem(i++, "", c);
 					item.Tag = c;
-					OnUIThread(delegate { listView1.Items.Add(item); });
-					OnUIThread(delegate { ServiceManager.Editor.ToggleBookmarkByOffset(c.Index); });
+					OnUIThread(delegate { listView1.Items.Add(item); ServiceManager.Editor.ToggleBookmarkByOffset(c.Index); });
 				}
 			}
 			else
