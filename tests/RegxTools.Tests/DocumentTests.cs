@@ -28,9 +28,13 @@ namespace RegxTools.Tests
         [Fact]
         public void OpenedFileIsSelectedWithItsLanguage()
         {
+            // Close and Save All follow the open editors.
+            ICommand[] commands = { ServiceManager.CommandManager[typeof(CloseEditorCommand)], ServiceManager.CommandManager[typeof(SaveAllCommand)] };
+            _program.Run(delegate { foreach (ICommand command in commands) command.Enabled = false; });
             IEditor editor = _program.OpenFile(_program.WriteFile("open.cs", "class A { }"));
             _program.Run(delegate
             {
+                Assert.All(commands, command => Assert.True(command.Enabled));
                 Assert.Same(editor, ServiceManager.Editor);
                 Assert.Equal("C#", editor.Language.Name);
                 Assert.Equal("open.cs", ((TabPage)editor).Text);
