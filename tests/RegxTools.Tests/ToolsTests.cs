@@ -3,7 +3,6 @@ using System.CodeDom.Compiler;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
